@@ -32,6 +32,7 @@ namespace App.Sorting
         public static bool Doing = false;
         public static double Seconds = 0.0;
         public static bool initialized = false;
+        public static ByteArray A;
         
         public static void Placeholder()
         {
@@ -140,6 +141,9 @@ namespace App.Sorting
 {
     public sealed partial class ByteArray : IEnumerable, IEnumerable<byte>
     {
+        public const int UpperIndex = SortDemo.Size;
+        public byte[] NullBasedArray;
+        
         public ByteArray()
         {
             NullBasedArray = new byte[UpperIndex];
