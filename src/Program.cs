@@ -84,22 +84,22 @@ namespace App.Sorting
                 // The indexer is 1-based, so these refs go through NullBasedArray with one
                 // subtracted.
                 SWAP(ref A.NullBasedArray[Outer - 1], ref A.NullBasedArray[Inner - 1]);
-                Left = (byte)checked (unchecked ((byte)Outer) + 1);
+                Left = (byte)checked (Outer + 1);
                 // Midpoint of the suffix after the pivot; with N = 12 and Outer = 5 this is 5 +
                 // 7/2 = 8, so Left runs 6..8 and reverses the seven elements at positions 6..12.
-                Middle = (byte)checked (unchecked ((byte)Outer) + (N - unchecked ((byte)Outer)) / 2);
+                Middle = (byte)checked (Outer + (N - Outer) / 2);
                 while (Left <= Middle)
                 {
                     // Partner of Left in the reversal: position N - Left + Outer + 1, so with
                     // Outer = 5, Left = 6 pairs with 12 and Left = 8 pairs with 10.
-                    SWAP(ref A.NullBasedArray[Left - 1], ref A.NullBasedArray[checked (N - unchecked ((byte)Left) + unchecked ((byte)Outer) + 1) - 1]);
+                    SWAP(ref A.NullBasedArray[Left - 1], ref A.NullBasedArray[checked (N - Left + Outer + 1) - 1]);
                     checked {Left++;}
                 }
             }
             // Milliseconds is read once after the loop, so the printed figure is the elapsed time
             // in seconds, shown with two decimals.
             Seconds = PABCSystem.PABCSystem.Milliseconds() / 1000.0;
-            PABCSystem.PABCSystem.Writeln(((object)PABCSystem.PABCSystem.FormatValue(Seconds, 0, 2)));
+            PABCSystem.PABCSystem.Writeln(PABCSystem.PABCSystem.FormatValue(Seconds, 0, 2));
         }
         public static void InitializeModules()
         {
@@ -152,7 +152,7 @@ namespace App.Sorting
         public ByteArray Clone()
         {
             ByteArray result = new ByteArray();
-            Array.Copy((Array)this.NullBasedArray, (Array)result.NullBasedArray, UpperIndex);
+            Array.Copy(this.NullBasedArray, result.NullBasedArray, UpperIndex);
             return result;
         }
         
