@@ -180,8 +180,7 @@ namespace App.Sorting
         /// </summary>
         public static bool operator ==(ByteArray a, ByteArray b)
         {
-            int index = default(int);
-            for(index = 0; index < (UpperIndex); index++)
+            for(int index = 0; index < UpperIndex; index++)
             {
                 if (a.NullBasedArray[index] != b.NullBasedArray[index]) return false;
             }
@@ -190,8 +189,7 @@ namespace App.Sorting
         
         public static bool operator !=(ByteArray a, ByteArray b)
         {
-            int index = default(int);
-            for(index = 0; index < (UpperIndex); index++)
+            for(int index = 0; index < UpperIndex; index++)
             {
                 if (a.NullBasedArray[index] != b.NullBasedArray[index]) return true;
             }
