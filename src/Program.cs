@@ -61,10 +61,10 @@ namespace App.Sorting
             Doing = true;
             while (Doing)
             {
-                Outer = 0x0B;
+                Outer = (byte)(N - 1);
                 // Finds the rightmost pivot, the last position whose value is less than its right
                 // neighbour; the suffix after it is descending.
-                while (A[Outer] > A[Outer + 0x01])
+                while (A[Outer] > A[Outer + 1])
                 {
                     checked {Outer--;}
                     // Reaching position 0 means the whole array is descending, so the last

@@ -23,7 +23,7 @@ namespace Tests
                 Console.SetOut(saved);
             }
             Assert.Matches(@"^\d+\.\d\d\r?\n$", output.ToString());
-            Assert.Equal(Enumerable.Range(1, 12).Reverse().Select(i => (byte)i), SortDemo.A);
+            Assert.Equal(Enumerable.Range(1, SortDemo.Size).Reverse().Select(i => (byte)i), SortDemo.A);
         }
 
         [Fact]
