@@ -157,11 +157,11 @@ namespace App.Sorting
         }
         
         [System.Runtime.CompilerServices.IndexerName("index")]
-        internal byte this[int param]
+        internal byte this[int index]
         {
             // Maps 1-based indices onto the 0-based backing array.
-            get { return NullBasedArray[param-1];}
-            set { NullBasedArray[param-1] = value;}
+            get { return NullBasedArray[index-1];}
+            set { NullBasedArray[index-1] = value;}
         }
         
         System.Collections.IEnumerator IEnumerable.GetEnumerator()
